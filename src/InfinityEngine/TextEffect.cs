@@ -48,9 +48,8 @@ namespace InfinityEngine {
         public static void DoEffect(Vector3 size, float duration, string message, Color color, bool disableOnPause = true, EaseType easeType = EaseType.linear, Action callback = null) {
             if (Instance.FindCanvas()) {
                 Instance.label.color = color;
-                // The zoom target of twice the scale and the 1.5 second length are fixed here; the
-                // size and duration arguments are not used by this call.
-                Instance.label.DOZoomOut(Vector3.one * 2, message, color, 1.5f)
+                // Zooms the label to the caller's size over the caller's duration.
+                Instance.label.DOZoomOut(size, message, color, duration)
                  .SetEase(easeType)
                  .SetDisableOnPause(disableOnPause)
                  .OnComplete((arg) => {

@@ -86,7 +86,7 @@ namespace InfinityEngine.Interpolations
                     break;
                 default:
                     // Methods ending in "2D" take Vector2; the cast drops z.
-                    if (method.EndsWith("2D"))
+                    if (this.method.EndsWith("2D"))
                     {
                         fromType = toType = TypeOF.Vector2;
                         starts = (Vector2)from;
