@@ -126,6 +126,8 @@ rateButton.onClick.Invoke();
 siteButton.onClick.Invoke();
 float skyBefore = RenderSettings.skybox.GetFloat("_Rotation");
 sky.ToggleSkyboxRotation();
+tabs[1].button.onClick.Invoke();
+panels[1].button.onClick.Invoke();
 Engine.Play(1.5f, Frame);
 quitButton.onClick.Invoke();
 

@@ -45,8 +45,9 @@ public class MenuBar : MonoBehaviour {
         menus.For(menu => {
             // Registrer click to menu-button
             menu.button.onClick.AddListener(() => {
-                // Fades out the open menu before fading in the clicked one. `current` must already
-                // be set by Start.
+                // Fades out the open menu before fading in the clicked one; a click on the open
+                // menu leaves it as it is. `current` must already be set by Start.
+                if (menu == current) return;
                 current.enable = false;
                 menu.enable = true;
                 current = menu;

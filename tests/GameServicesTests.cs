@@ -100,6 +100,11 @@ public class GameServicesTests : SceneTest
         Play(0.5f);
         Assert.False(menus[0].animator.gameObject.activeSelf);
         Assert.Equal(1f, menus[1].animator.GetComponent<CanvasGroup>().alpha);
+
+        menus[1].button.onClick.Invoke();
+        Play(1f);
+        Assert.True(menus[1].animator.gameObject.activeSelf);
+        Assert.Equal(1f, menus[1].animator.GetComponent<CanvasGroup>().alpha);
     }
 
     static MenuManager.Menu Panel(string name)

@@ -60,6 +60,11 @@ public class InterpolationTests : SceneTest
         Assert.False(menus[0].canvas.gameObject.activeSelf);
         Assert.True(menus[1].canvas.gameObject.activeSelf);
         Assert.Equal(1f, menus[1].canvas.alpha);
+
+        menus[1].button.onClick.Invoke();
+        Play(1f);
+        Assert.True(menus[1].canvas.gameObject.activeSelf);
+        Assert.Equal(1f, menus[1].canvas.alpha);
     }
 
     static MenuBar.Menu Tab(string name)

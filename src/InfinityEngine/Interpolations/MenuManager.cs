@@ -22,7 +22,8 @@ namespace InfinityEngine.Interpolations
                 menu.button.onClick.AddListener(() =>
                 {
                     // The outgoing menu animates out before the new one animates in; current is
-                    // then moved so the next click hides this one.
+                    // then moved so the next click hides this one. A click on the open menu leaves it.
+                    if (menu == current) return;
                     current.enable = false;
                     menu.enable = true;
                     current = menu;
