@@ -43,8 +43,7 @@ namespace InfinityEngine.Interpolations
                 {
                     if (method.StartsWith(type))
                     {
-                        MethodType methodType = (MethodType)Enum.Parse(typeof(MethodType), type);
-                        return methodType;
+                        return (MethodType)Enum.Parse(typeof(MethodType), type);
                     }
                 }
 
