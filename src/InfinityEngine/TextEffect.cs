@@ -28,10 +28,8 @@ namespace InfinityEngine {
             // Checks the singleton's label, then creates it once; later calls reuse it, so
             // settings made by the setters persist between effects.
             if (Instance.label == null) {
-                GameObject _txt = new GameObject("TextEffectLabel");
-
                 // CREATE THE LABEL
-                label = _txt.AddComponent<UnityEngine.UI.Text>();
+                label = new GameObject("TextEffectLabel").AddComponent<UnityEngine.UI.Text>();
                 label.transform.SetParent(canvas.transform, false);
                 // The z of -1 places the label slightly in front of the canvas plane.
                 label.rectTransform.anchoredPosition3D = new Vector3(0, 0, -1);
