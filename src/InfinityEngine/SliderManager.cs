@@ -56,7 +56,7 @@ namespace InfinityEngine {
             }
 
             // Register 
-            previewButton.onClick.AddListener(OnClickPreview);
+            previewButton.onClick.AddListener(OnClickPrevious);
             nextButton.onClick.AddListener(OnClickNext);
 
             for (int i = 1; i < count; i++) {
@@ -80,7 +80,7 @@ namespace InfinityEngine {
             DoInCurrent(-1);
         }
 
-        void OnClickPreview() {
+        void OnClickPrevious() {
             if (current <= 0 || isPlaying) {
                 return;
             }
