@@ -2,7 +2,7 @@ using InfinityEngine;
 using UnityEngine;
 using Xunit;
 
-public class EngineJobsTests : SceneTest
+public class RotatorAndHelperTests : SceneTest
 {
     [Fact]
     public void AutoRotateTurnsByRotationTimesSpeedEachSecondOnlyWhileRotating()
